@@ -1,0 +1,26 @@
+using UnityEngine;
+using UnityEngine.UI;
+
+public class textobalas_pg7 : MonoBehaviour {
+	public static int balasrecamara=0;
+	public textobalas_pg7 (){
+		
+	}
+	// Use this for initialization
+	void Start () {
+		
+	}
+	
+	// Update is called once per frame
+	void Update () {
+		// A negative count matches neither branch, so the text keeps its last value.
+		if(balasrecamara > 0 ){
+			GetComponent<Text>().text="RPG-7 : "+balasrecamara;
+		
+		} 
+		if(balasrecamara==0){
+			GetComponent<Text>().text="EMPY";
+		}
+	
+	}
+}

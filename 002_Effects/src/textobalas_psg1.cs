@@ -1,0 +1,24 @@
+using UnityEngine;
+using UnityEngine.UI;
+public class textobalas_psg1 : MonoBehaviour {
+	public textobalas_psg1 (){
+		
+	}
+	public static int balasrecamara=0;
+	// Use this for initialization
+	void Start () {
+		
+	}
+	
+	// Update is called once per frame
+	void Update () {
+		// A negative count matches neither branch, so the text keeps its last value.
+		if(balasrecamara > 0 ){
+			GetComponent<Text>().text="PSG-1 : "+balasrecamara;
+		} 
+		if(balasrecamara==0){
+			GetComponent<Text>().text="EMPY";
+		}
+	
+	}
+}
