@@ -15,6 +15,10 @@ public abstract class Level {
 		return new GameObject(name).AddComponent<T>();
 	}
 
+	protected static void Near(Vector3 expected, Vector3 actual) {
+		Assert.True((expected - actual).magnitude < 1e-3f, "expected " + expected + ", got " + actual);
+	}
+
 	protected static void Frames(int count, float seconds) {
 		for (int i = 0; i < count; i++) FrameRunner.RunFrame(seconds);
 	}
