@@ -51,7 +51,6 @@ namespace UnityEngine {
 		public AudioClip shotClip;
 		public float shotVolume;
 		public static AudioClip pointClip;
-		public static Vector3 point;
 
 		public void Play() { isPlaying = clip != null; }
 
@@ -60,9 +59,6 @@ namespace UnityEngine {
 			shotVolume = volumeScale;
 		}
 
-		public static void PlayClipAtPoint(AudioClip clip, Vector3 position) {
-			pointClip = clip;
-			point = position;
-		}
+		public static void PlayClipAtPoint(AudioClip clip, Vector3 position) { pointClip = clip; }
 	}
 }
