@@ -38,17 +38,17 @@ public class metalgearevents : MonoBehaviour {
 	
 	
 	public void DisparoMISIL(){
-		Rigidbody projectile4 = Instantiate(projectileMISIL, pos_MISIL.transform.position, pos_MISIL.transform.rotation) as Rigidbody;
+		Instantiate(projectileMISIL, pos_MISIL.transform.position, pos_MISIL.transform.rotation);
 	}
 	
 	public void PIEIZQ(){
-		GameObject bangsounda = Instantiate(explosionpie, pos_pieIzq.transform.position, pos_pieIzq.transform.rotation) as GameObject;	
+		Instantiate(explosionpie, pos_pieIzq.transform.position, pos_pieIzq.transform.rotation);
 	}
 	public void PIEder(){
-		GameObject bangsound2 = Instantiate(explosionpie, pos_pieDer.transform.position, pos_pieDer.transform.rotation) as GameObject;	
+		Instantiate(explosionpie, pos_pieDer.transform.position, pos_pieDer.transform.rotation);
 	}
 	public void Explosioncabeza(){
-		GameObject bang = Instantiate(explosion, cabeza.transform.position, cabeza.transform.rotation) as GameObject;	
+		Instantiate(explosion, cabeza.transform.position, cabeza.transform.rotation);
 	}
 	
 	public void DisparoPistola(){
@@ -58,7 +58,7 @@ public class metalgearevents : MonoBehaviour {
 		// Bullets leave along the muzzle's forward axis at 55 units per second.
 		projectile2.velocity = pos_bala.transform.TransformDirection(Vector3.forward * 55);
 		
-		GameObject fuegoobj = Instantiate(fuego, pos_bala.transform.position, pos_bala.transform.rotation) as GameObject;
+		Instantiate(fuego, pos_bala.transform.position, pos_bala.transform.rotation);
 	}
 	public void DisparoPistola2(){
 		SONIDODISPARO();
@@ -66,7 +66,7 @@ public class metalgearevents : MonoBehaviour {
 		
 		projectile3.velocity = pos_bala2.transform.TransformDirection(Vector3.forward * 55);
 		
-		GameObject fuegoobj = Instantiate(fuego, pos_bala2.transform.position, pos_bala2.transform.rotation) as GameObject;
+		Instantiate(fuego, pos_bala2.transform.position, pos_bala2.transform.rotation);
 	}
 	
 

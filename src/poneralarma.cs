@@ -52,8 +52,7 @@ public class poneralarma : MonoBehaviour {
 		// TransformDirection turns the muzzle's local forward into world space, giving 55 units
 		// per second along it.
 		instantiatedProjectile.velocity = pos_bala.transform.TransformDirection(Vector3.forward *55f);
-		GameObject fuegoo;
-		fuegoo= Instantiate(fuego, pos_bala.transform.position, pos_bala.transform.rotation)as GameObject;
+		Instantiate(fuego, pos_bala.transform.position, pos_bala.transform.rotation);
 
 	}
 
