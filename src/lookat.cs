@@ -8,8 +8,7 @@ public class lookat : MonoBehaviour
 	public virtual void  Start (){}
 	
 	public virtual void  Update (){
-		float y= 0;
-		Quaternion rotate= (transform.rotation);rotate.y=y;transform.rotation = rotate;
+		Quaternion rotate= transform.rotation;rotate.y=0;transform.rotation = rotate;
 		// Passing the current up keeps the existing roll while facing the target.
 		transform.LookAt(target, transform.up);
 	}

@@ -53,7 +53,6 @@ namespace UnityEngine {
 		public static GameObject Find(string name) { return SceneManager.objects.FirstOrDefault(o => o.name == name && o.activeInHierarchy); }
 
 		public T GetComponent<T>() { return components.OfType<T>().FirstOrDefault(); }
-		public Component GetComponent(Type type) { return components.FirstOrDefault(type.IsInstanceOfType); }
 
 		public T AddComponent<T>() where T : Component, new() {
 			T c = new T();
@@ -82,7 +81,6 @@ namespace UnityEngine {
 		public string tag { get { return gameObject.tag; } }
 
 		public T GetComponent<T>() { return gameObject.GetComponent<T>(); }
-		public Component GetComponent(Type type) { return gameObject.GetComponent(type); }
 
 		// This object's components, then those of the active objects below it.
 		public T[] GetComponentsInChildren<T>() {
