@@ -3,9 +3,6 @@ using UnityEngine.SceneManagement;
 
 public class quitretrylevel : MonoBehaviour {
 
-	public quitretrylevel (){
-		
-	}
 	// Use this for initialization
 	void Start () {
 		

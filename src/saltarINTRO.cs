@@ -4,9 +4,6 @@ public class saltarINTRO : MonoBehaviour {
 	public GameObject lavariableDetente;
 	float tiempo=0;
 	public float tiempoespera=10;
-	public saltarINTRO (){
-		
-	}
 	// Use this for initialization
 	void Start () {
 	

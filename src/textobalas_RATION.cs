@@ -3,9 +3,6 @@ using UnityEngine.UI;
 
 public class textobalas_RATION : MonoBehaviour {
 	public static int balasrecamara=0;
-	public textobalas_RATION (){
-		
-	}
 	// Use this for initialization
 	void Start () {
 		

@@ -3,9 +3,6 @@ using UnityEngine.UI;
 
 public class textobalas_TargetaLv : MonoBehaviour {
 	public static int balasrecamara=0;
-	public textobalas_TargetaLv (){
-		
-	}
 	// Use this for initialization
 	void Start () {
 		

@@ -1,9 +1,6 @@
 using UnityEngine;
 using UnityEngine.UI;
 public class textobalas_metralleta : MonoBehaviour {
-	public textobalas_metralleta (){
-		
-	}
 	public static int balasrecamara;
 	public static int balascargador=0;
 	// Use this for initialization

@@ -3,9 +3,6 @@ using UnityEngine.UI;
 
 public class textobalas_pg7 : MonoBehaviour {
 	public static int balasrecamara=0;
-	public textobalas_pg7 (){
-		
-	}
 	// Use this for initialization
 	void Start () {
 		

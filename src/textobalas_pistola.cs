@@ -2,9 +2,6 @@ using UnityEngine;
 using UnityEngine.UI;
 
 public class textobalas_pistola : MonoBehaviour {
-	public textobalas_pistola (){
-		
-	}
 	public static int balasrecamara;
 	public static int balascargador=0;
 	// Use this for initialization

@@ -1,9 +1,6 @@
 using UnityEngine;
 using UnityEngine.UI;
 public class textobalas_psg1 : MonoBehaviour {
-	public textobalas_psg1 (){
-		
-	}
 	public static int balasrecamara=0;
 	// Use this for initialization
 	void Start () {

@@ -5,8 +5,6 @@ using UnityEngine;
 /// </summary>
 public class triMetalgearCamina : MonoBehaviour {
 
-	public triMetalgearCamina (){}
-
 	// Use this for initialization
 	void Start () {
 		
