@@ -1,7 +1,7 @@
 using UnityEngine;
 using Xunit;
 
-public class PartTests : Level {
+public class PlayerAndLevelTests : Level {
 	ControlenC Player(float horizontal, float vertical) {
 		ControlenC c = Add<CharacterController>("Player").gameObject.AddComponent<ControlenC>();
 		c.cameraTransform = new GameObject("Camera").transform;
